@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Erp.Adapters;
 using Ice.Lib;
 using Ice.Lib.Framework;
-using Ice.Lib.ExtendedProps;
 
 namespace Erp.UI.Proc.ProcessNetting
 {
