@@ -48,7 +48,7 @@ namespace Ice.Lib.Framework
         {
         }
 
-        protected void loadEpiDataView(EpiDataView view, string name, DataTable table, bool clearOnNew)
+        protected void loadEpiDataView(EpiDataView view, string name, DataTable table, bool option)
         {
             view.ViewName = name;
             view.dataView = new DataView(table);

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Erp.UI.Lib;
-using Erp.UI.Proc.ProcessNetting;
 using Ice.Core;
 using Ice.Lib.Framework;
 using Xunit;
@@ -60,7 +59,7 @@ namespace Erp.UI.Proc.ProcessNetting.Tests
         [Fact]
         public void OpeningLoadsOneRowAndTheNettingIdFieldEditsItTrimmed()
         {
-            Assert.Equal(1, View.Count);
+            Assert.Single(View);
             Type("txtNettingID", "  N1 ");
             Assert.Equal("N1", View[0]["NettingID"]);
             Assert.Equal("N1", Box("txtNettingID").Text);
@@ -103,7 +102,7 @@ namespace Erp.UI.Proc.ProcessNetting.Tests
         {
             View.Table.Clear();
             ((Button)form.Controls.Find("btnLogFileName", true).Single()).PerformClick();
-            Assert.Equal(0, View.Count);
+            Assert.Empty(View);
             Assert.Empty(EpiMessageBox.Shown);
         }
 
@@ -150,7 +149,7 @@ namespace Erp.UI.Proc.ProcessNetting.Tests
             Type("txtNettingID", "C1");
             Type("txtLogFileNameDisplay", "clear.log");
             Tool("Clear");
-            Assert.Equal(1, View.Count);
+            Assert.Single(View);
             Assert.Equal(DBNull.Value, View[0]["NettingID"]);
             Assert.Equal("", Box("txtNettingID").Text);
             Assert.Equal("", Box("txtLogFileNameDisplay").Text);
