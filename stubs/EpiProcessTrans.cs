@@ -33,7 +33,7 @@ namespace Ice.Lib.Framework
             ReportParmsView = new EpiDataView();
         }
 
-        public string Name { get; set; }
+        public string Name { get; private set; }
         public Session CoreSession { get; private set; }
         public EpiBaseForm EpiBaseForm { get; set; }
         public EpiDataView ReportParmsView { get; set; }
