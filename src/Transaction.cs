@@ -210,9 +210,12 @@ namespace Erp.UI.Proc.ProcessNetting
         
         void ProcessNettingParam_ColumnChanging(object sender, System.Data.DataColumnChangeEventArgs e)
         {
-            // Every column's value is trimmed, not only the log file name. A DBNull value becomes
-            // an empty string here, because its ToString returns "".
-            e.ProposedValue = e.ProposedValue.ToString().Trim();
+            // Every string column's value is trimmed, not only the log file name. A DBNull value
+            // becomes an empty string here, because its ToString returns "".
+            if (e.Column.DataType == typeof(string))
+            {
+                e.ProposedValue = e.ProposedValue.ToString().Trim();
+            }
 
             string colName = e.Column.ColumnName;
 

@@ -63,6 +63,11 @@ namespace Erp.UI.Proc.ProcessNetting.Tests
             Type("txtNettingID", "  N1 ");
             Assert.Equal("N1", View[0]["NettingID"]);
             Assert.Equal("N1", Box("txtNettingID").Text);
+
+            View.Table.Columns.Add("AgentSchedNum", typeof(long));
+            View[0]["AgentSchedNum"] = 5L;
+            View[0]["AgentSchedNum"] = DBNull.Value;
+            Assert.Equal(DBNull.Value, View[0]["AgentSchedNum"]);
         }
 
         [Fact]
