@@ -127,10 +127,8 @@ namespace Erp.UI.Proc.ProcessNetting
             }
         protected override bool adapterGetNewParameters()
         {
-            bool newParametersLoaded = true;
             clearFilters();
-            newParametersLoaded = adapter.GetNewParameters();
-            return newParametersLoaded;
+            return adapter.GetNewParameters();
         }
 
         /// <summary>
